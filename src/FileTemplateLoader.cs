@@ -34,9 +34,8 @@ namespace ConfigGen.Core
 				
 				_template = new byte [len];
 
-				// A single Read may return fewer bytes than asked; the assert only checks in debug
-				// builds.
-				int bytes_read = stream.Read (_template, 0, len);
+				// ReadAtLeast reads until the whole length is in, and throws if the file ends sooner.
+				int bytes_read = stream.ReadAtLeast (_template, len);
 				
 				Debug.Assert (bytes_read == len, "Bytes read was not equal to file length");
 			}
